@@ -129,9 +129,9 @@ namespace ChangeQuality
             for (int i = 0; i < fileArray.Count(); i++)
             {
                 // The target directory comes from a plain text replace of the source root by the
-                // target root, then cut at the last backslash; the replace hits every occurrence
+                // target root, then cut at the last path separator; the replace hits every occurrence
                 // of the root text in the path, not only the leading one.
-                string toFloder2 = fileArray[i].Replace(fromFloder, toFloder).Substring(0, fileArray[i].Replace(fromFloder, toFloder).LastIndexOf('\\'));
+                string toFloder2 = fileArray[i].Replace(fromFloder, toFloder).Substring(0, fileArray[i].Replace(fromFloder, toFloder).LastIndexOf(Path.DirectorySeparatorChar));
                 if (!Directory.Exists(toFloder2))
                 {
                     Directory.CreateDirectory(toFloder2);
@@ -293,9 +293,9 @@ namespace ChangeQuality
                 // The error list is only reset when the second pass runs, and only second-pass
                 // errors are shown; cropping errors are not collected by CutImageSize.
                 listError = new List<string>();
-                // Trim('\\') removes trailing backslashes first so LastIndexOf finds the parent
+                // TrimEnd removes trailing separators first so LastIndexOf finds the parent
                 // separator rather than a trailing one.
-                string newToFloder =toFloder.Trim('\\').Substring(0,toFloder.Trim('\\').LastIndexOf('\\'))+ "\\SecondaryCompression";
+                string newToFloder =toFloder.TrimEnd(Path.DirectorySeparatorChar).Substring(0,toFloder.TrimEnd(Path.DirectorySeparatorChar).LastIndexOf(Path.DirectorySeparatorChar))+ Path.DirectorySeparatorChar + "SecondaryCompression";
                 if (!Directory.Exists(newToFloder))
                 {
                     Directory.CreateDirectory(newToFloder);
@@ -332,7 +332,7 @@ namespace ChangeQuality
             // total includes files that failed.
             for (int i = 0; i < fileArray.Count(); i++)
             {
-                string toFloder2 = fileArray[i].Replace(fromFloder, toFloder).Substring(0, fileArray[i].Replace(fromFloder, toFloder).LastIndexOf('\\'));
+                string toFloder2 = fileArray[i].Replace(fromFloder, toFloder).Substring(0, fileArray[i].Replace(fromFloder, toFloder).LastIndexOf(Path.DirectorySeparatorChar));
                 if (!Directory.Exists(toFloder2))
                 {
                     Directory.CreateDirectory(toFloder2);
