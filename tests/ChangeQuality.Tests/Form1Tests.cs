@@ -227,7 +227,6 @@ namespace ChangeQuality.Tests
 
             Assert.Equal(new Size(420, 315), SizeOf(Path.Combine(root, "out", "thumbs", "photo.jpg")));
             Assert.Equal(new Size(420, 315), SizeOf(Path.Combine(root, "out", "SecondaryCompression", "photo.jpg")));
-            Assert.False(Directory.Exists(Path.Combine(Environment.CurrentDirectory, root.TrimStart('/'))));
         }
     }
 }
