@@ -137,10 +137,13 @@ namespace ChangeQuality
                     Directory.CreateDirectory(toFloder2);
                 }
                
-                // The FileStream is handed straight to FromStream and is not disposed here; only
-                // the Image is disposed in the finally block below.
-                Image imgFile = Bitmap.FromStream(new FileStream(fileArray[i], FileMode.Open, FileAccess.Read, FileShare.Read));
+                // The image is loaded inside the try, so a damaged file is recorded like any other
+                // failure; the stream stays open while the image is used and both are disposed below.
+                FileStream imgStream = null;
+                Image imgFile = null;
                 try {
+                    imgStream = new FileStream(fileArray[i], FileMode.Open, FileAccess.Read, FileShare.Read);
+                    imgFile = Bitmap.FromStream(imgStream);
                     if (checkBox2.Checked)
                     {
                         if (imgFile.Width > 1920)
@@ -176,7 +179,8 @@ namespace ChangeQuality
                     // stop the batch; the list is shown in the summary afterwards.
                     listError.Add(fileArray[i]);                    
                 }finally{
-                    imgFile.Dispose();
+                    if (imgFile != null) imgFile.Dispose();
+                    if (imgStream != null) imgStream.Dispose();
                 }
                 
             }
@@ -300,7 +304,10 @@ namespace ChangeQuality
                 {
                     Directory.CreateDirectory(newToFloder);
                 }
+                // The second pass counts into AllCount too; the summary keeps the cropped count.
+                int cutCount = AllCount;
                 ChangImageQuality(toFloder, toFloder, newToFloder);
+                AllCount = cutCount;
                 if (listError.Count > 0)
                 {
                     errCount = "\r\n以下图片文件处理出错了,合计" + listError.Count + "张\r\n";
@@ -421,7 +428,14 @@ namespace ChangeQuality
             btnWebSubmit.Enabled = false;
             string dirPath = txtWebFrom.Text.Trim();
             string toFloder = txtWebTo.Text.Trim();
-            QualityImage(dirPath, toFloder);
+            try
+            {
+                QualityImage(dirPath, toFloder);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("压缩过程出现异常:" + ex.Message + "!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
             MessageBox.Show("恭喜:图片已经压缩完毕,共压缩图片:" + AllCount + "张!" + strError, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             btnWebSubmit.Text = "开始压缩文件";
             btnWebSubmit.Enabled = true;
@@ -442,9 +456,10 @@ namespace ChangeQuality
                 }
                 if (Path.GetExtension(img[i]).ToLower() == ".jpg" || Path.GetExtension(img[i]).ToLower() == ".jpeg" || (Path.GetExtension(img[i]).ToLower() == ".png" && chkPng.Checked))
                 {
+                    Bitmap bitmapImage = null, newImage = null;
                     try
                     {
-                        Bitmap bitmapImage = new Bitmap(img[i]);
+                        bitmapImage = new Bitmap(img[i]);
                         if (bitmapImage.Width <= 1920)
                         {
                             maxWidth = bitmapImage.Width;
@@ -459,7 +474,7 @@ namespace ChangeQuality
                         }
                         // The source bitmap is disposed before saving so the source file is no
                         // longer locked; the resized copy is independent of it.
-                        Bitmap newImage = new Bitmap(bitmapImage, maxWidth, maxHeight);                        
+                        newImage = new Bitmap(bitmapImage, maxWidth, maxHeight);                        
                         bitmapImage.Dispose();
                         if (Path.GetExtension(img[i]).ToLower() == ".png")
                         {
@@ -475,6 +490,8 @@ namespace ChangeQuality
                     }
                     catch (Exception)
                     {
+                        if (bitmapImage != null) bitmapImage.Dispose();
+                        if (newImage != null) newImage.Dispose();
                         strError += img[i]+"\r\n";
                         // Failed and skipped files still increase AllCount, so the summary number
                         // is the count of files visited, not files written.

@@ -155,10 +155,11 @@ namespace ChangeQuality.Tests
         }
 
         [Fact]
-        public void QualityTabReencodesJpegAtTheSliderQualityAndKeepsPng()
+        public void QualityTabReencodesJpegAtTheSliderQualityAndKeepsPngPastADamagedFile()
         {
             string from = Dir("q");
             Noise(Path.Combine(from, "photo.jpg"), 400, 300);
+            File.WriteAllText(Path.Combine(from, "broken.jpg"), "not an image");
             Noise(Path.Combine(Dir("q", "sub"), "icon.png"), 64, 64);
             Get<CheckBox>("checkBox2").Checked = false;
             Get<TrackBar>("trackBar1").Value = 20;
@@ -170,7 +171,7 @@ namespace ChangeQuality.Tests
             {
                 Assert.Equal(ImageFormat.Png, png.RawFormat);
             }
-            Assert.Empty(Get<System.Collections.Generic.List<string>>("listError"));
+            Assert.Equal(new[] { Path.Combine(from, "broken.jpg") }, Get<System.Collections.Generic.List<string>>("listError"));
         }
 
         [Fact]
