@@ -165,12 +165,12 @@ namespace ChangeQuality
                         }
                         else if (new FileInfo(fileArray[i]).Length > 150 * 1024)
                         {
-                            SaveJpegQualityCodecsInfo(imgFile, fileArray[i].Replace(fromFloder, toFloder), Convert.ToInt32(trackBar1.Value));
+                            SaveJpegQualityCodecsInfo(imgFile, fileArray[i].Replace(fromFloder, toFloder), trackBar1.Value);
                         }
                     }
                     else
                     {
-                        SaveJpegQualityCodecsInfo(imgFile, fileArray[i].Replace(fromFloder, toFloder), Convert.ToInt32(trackBar1.Value));
+                        SaveJpegQualityCodecsInfo(imgFile, fileArray[i].Replace(fromFloder, toFloder), trackBar1.Value);
                     }
                 }
                 catch (Exception)
